@@ -1,0 +1,10 @@
+namespace PELNEZA
+{
+	/// <summary>
+	/// Building prefab asset collection.
+	/// </summary>
+	public sealed class
+	BuildingPrefabAssetCollection : ListAssetCollection< BuildingView, BuildingPrefabAssetCollection >
+	{
+	}
+}

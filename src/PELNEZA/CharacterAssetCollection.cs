@@ -1,0 +1,10 @@
+namespace PELNEZA
+{
+	/// <summary>
+	/// Character asset collection.
+	/// </summary>
+	public sealed class
+	CharacterAssetCollection : ListAssetCollection< CharacterSprite, CharacterAssetCollection >
+	{
+	}
+}

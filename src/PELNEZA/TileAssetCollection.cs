@@ -1,0 +1,15 @@
+namespace PELNEZA
+{
+	using
+	System;
+	using
+	UnityEngine;
+
+	/// <summary>
+	/// Tile asset collection.
+	/// </summary>
+	public sealed class
+	TileAssetCollection : ListAssetCollection< Mesh, TileAssetCollection >
+	{
+	}
+}

@@ -1,0 +1,49 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Tweening
+{
+    /// <summary>
+    /// Sprites cannot blend, so the end sprite is assigned once time is about 1. Before that the
+    /// image keeps whatever sprite it holds.
+    /// </summary>
+    public sealed class ImageSpriteTweenerTrack : TweenerTrack<Image, Sprite>
+    {
+        public ImageSpriteTweenerTrack()
+        {
+        }
+
+        public override void UpdateComponentValue(float evaluatedTime)
+        {
+            // LerpUnclamped(0, 1, t) equals t here.
+            if (Mathf.Approximately(Mathf.LerpUnclamped(0F, 1F, evaluatedTime), 1F))
+            {
+                _component.sprite = _to;
+            }
+        }
+
+        public override void ResetComponentValue()
+        {
+            if (_dynamicFrom)
+            {
+                _from = _component.sprite;
+            }
+            else
+            {
+                _component.sprite = _from;
+            }
+        }
+
+        public override void InitializeComponentValue()
+        {
+            if (_dynamicFrom)
+            {
+                _from = _component.sprite;
+            }
+            else
+            {
+                _component.sprite = _from;
+            }
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using UnityEngine;
+using Tweening.Extensions;
+
+namespace Tweening
+{
+    /// <summary>
+    /// Fades a SpriteRenderer's colour alpha: 1 to 0 at time 0.25 gives 0.75, and times past 1
+    /// extrapolate.
+    /// </summary>
+    public sealed class SpriteRendererAlphaTweenerTrack : TweenerTrack<SpriteRenderer, float>
+    {
+        public SpriteRendererAlphaTweenerTrack()
+        {
+        }
+
+        public override void UpdateComponentValue(float evaluatedTime)
+        {
+            _component.UpdateColorAlpha(Mathf.LerpUnclamped(_from, _to, evaluatedTime));
+        }
+
+        public override void ResetComponentValue()
+        {
+            // A dynamic start reads the renderer's current alpha instead of overwriting it.
+            if (_dynamicFrom)
+            {
+                _from = _component.color.a;
+            }
+            else
+            {
+                _component.UpdateColorAlpha(_from);
+            }
+        }
+
+        public override void InitializeComponentValue()
+        {
+            if (_dynamicFrom)
+            {
+                _from = _component.color.a;
+            }
+            else
+            {
+                _component.UpdateColorAlpha(_from);
+            }
+        }
+    }
+}

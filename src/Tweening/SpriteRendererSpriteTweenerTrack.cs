@@ -1,0 +1,48 @@
+using UnityEngine;
+
+namespace Tweening
+{
+    /// <summary>
+    /// Sprites cannot blend, so the end sprite is assigned once time is about 1. Until then the
+    /// renderer keeps its current sprite.
+    /// </summary>
+    public sealed class SpriteRendererSpriteTweenerTrack : TweenerTrack<SpriteRenderer, Sprite>
+    {
+        public SpriteRendererSpriteTweenerTrack()
+        {
+        }
+
+        public override void UpdateComponentValue(float evaluatedTime)
+        {
+            // LerpUnclamped(0, 1, t) equals t here.
+            if (Mathf.Approximately(Mathf.LerpUnclamped(0F, 1F, evaluatedTime), 1F))
+            {
+                _component.sprite = _to;
+            }
+        }
+
+        public override void ResetComponentValue()
+        {
+            if (_dynamicFrom)
+            {
+                _from = _component.sprite;
+            }
+            else
+            {
+                _component.sprite = _from;
+            }
+        }
+
+        public override void InitializeComponentValue()
+        {
+            if (_dynamicFrom)
+            {
+                _from = _component.sprite;
+            }
+            else
+            {
+                _component.sprite = _from;
+            }
+        }
+    }
+}
