@@ -172,9 +172,7 @@ namespace PELNEZA
                         return nativeClass.CallStatic<long>("getConsentTimeStamp");           
                 }
                 catch (Exception exception) {
-                    // The message text is the same as for HasConsent, so logs alone can't tell
-                    // these two failures apart.
-                    Debug.LogErrorFormat("[AndroidConsentRequester] Failed to obtain Consent value. " +
+                    Debug.LogErrorFormat("[AndroidConsentRequester] Failed to obtain Consent Time Stamp value. " +
                                          "Reason: {0}" +
                                          "{1}" +
                                          "Stacktrace:" +

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Firebase;
-using Firebase.Analytics;
-using Firebase.Messaging;
+using PELNEZA.FirebaseStub;
 using System;
 using UnityEngine.SocialPlatforms;
 
@@ -82,7 +80,7 @@ namespace PELNEZA
             this.UndeliveredSales.Clear();
         }
 
-        public void OnMessage(FirebaseMessage message)
+        public void OnMessage(FirebaseMessageStub message)
         {
             // Messages without a data payload are ignored, and no event is raised for them.
             if (message.Data != null)

@@ -1,0 +1,6 @@
+namespace PELNEZA
+{
+	public class Balance
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PELNEZA
+{
+    public class CharacterSprite : ScriptableObject
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace PELNEZA
+{
+	public enum MaterialType
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace PELNEZA.Translation
+{
+    public interface ILocalizedString
+    {
+    }
+}
