@@ -14,6 +14,7 @@ namespace UnityEngine
         internal static readonly List<GameObject> Scene = new List<GameObject>();
 
         private readonly List<Component> _components = new List<Component>();
+        private readonly bool _inScene;
 
         public GameObject(string name, params Type[] components) : this(name, true, components)
         {
@@ -22,6 +23,7 @@ namespace UnityEngine
         private GameObject(string name, bool inScene, Type[] components)
         {
             this.name = name;
+            _inScene = inScene;
             activeSelf = true;
             transform = new Transform();
             Attach(transform);
@@ -48,7 +50,7 @@ namespace UnityEngine
 
         internal bool activeInHierarchy
         {
-            get { return activeSelf && Scene.Contains(this) && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
+            get { return activeSelf && _inScene && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
         }
 
         public Transform transform { get; private set; }
@@ -67,7 +69,7 @@ namespace UnityEngine
         /// <summary>
         /// Adds the components the type requires first; a RectTransform takes the Transform's place.
         /// </summary>
-        public Component AddComponent(Type type)
+        private Component AddComponent(Type type)
         {
             foreach (RequireComponent required in type.GetCustomAttributes(typeof(RequireComponent), true))
             {

@@ -45,6 +45,24 @@ namespace PELNEZA.Tests
         }
 
         [Fact]
+        public void AnExpiredSaleIsReplacedAndABlankOneReadsAsNone()
+        {
+            var sales = new EdwinServerSales();
+            sales.UpdateSale(Sale("gems", "0"));
+            EdwinServerSale expired = sales.ActiveSale;
+            System.Threading.Thread.Sleep(2);
+            Assert.True(expired.HasExpired);
+
+            sales.UpdateSale(Sale("gems", "60"));
+            Assert.NotSame(expired, sales.ActiveSale);
+            Assert.False(sales.ActiveSale.HasExpired);
+
+            var blank = new EdwinServerSale(new StorageDictionary());
+            Assert.Equal(IAPSaleType.None, blank.SaleType);
+            Assert.True(blank.HasExpired);
+        }
+
+        [Fact]
         public void PushMessageGiftsAreHeldUntilConsumed()
         {
             var gifts = new FirebaseMessageGifts();
