@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace PELNEZA
 {
@@ -88,7 +89,7 @@ namespace PELNEZA
 					// Without a parsable duration the current sale is left in place, even if it
 					// has expired or differs in type.
 					if (props.TryGetValue (SaleSecondsKey, out saleSeconds) &&
-					    double.TryParse (saleSeconds, out saleSecondsNum))
+					    double.TryParse (saleSeconds, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out saleSecondsNum))
 					{
 						// A zero or negative duration still starts a sale, but it is already
 						// expired and will be replaced on the next update.

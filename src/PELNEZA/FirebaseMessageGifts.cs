@@ -93,7 +93,7 @@ namespace PELNEZA
                 {
                     // Keys are lowercased so that "GemGift" and "gemgift" both match; the key
                     // lists therefore hold only lowercase entries.
-                    string key = param.Key.ToLower();
+                    string key = param.Key.ToLowerInvariant();
                     string val = param.Value;
 
                     // 付与対象の特定

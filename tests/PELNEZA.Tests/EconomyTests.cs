@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Globalization;
 using PELNEZA.FirebaseStub;
 using UnityEngine;
 using Xunit;
@@ -10,6 +12,20 @@ namespace PELNEZA.Tests
         private static Dictionary<string, string> Sale(string type, string seconds)
         {
             return new Dictionary<string, string> { { "saletype", type }, { "saleseconds", seconds } };
+        }
+
+        private static void InCulture(string name, Action action)
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo(name);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
@@ -39,6 +55,9 @@ namespace PELNEZA.Tests
             var restored = new EdwinServerSales(sales.Serialize()).ActiveSale;
             Assert.Equal(IAPSaleType.Coins, restored.SaleType);
             Assert.Equal(sales.ActiveSale.TimeLeft, restored.TimeLeft, 1D);
+
+            InCulture("de-DE", () => sales.UpdateSale(Sale("gems", "90.5")));
+            Assert.InRange(sales.ActiveSale.TimeLeft, 80D, 90.5D);
 
             Assert.False(new EdwinServerSales().Serialize().Contains("ActiveSale"));
             Assert.Null(new EdwinServerSales(new StorageDictionary()).ActiveSale);
@@ -92,6 +111,9 @@ namespace PELNEZA.Tests
             Assert.Equal(1, changes);
             Assert.Equal(250L, gifts.UndeliveredCurrencies.GetValue("Coins"));
             Assert.Empty(gifts.UndeliveredSales);
+
+            InCulture("tr-TR", () => gifts.OnMessage(new FirebaseMessageStub { Data = new Dictionary<string, string> { { "COINGIFT", "5" } } }));
+            Assert.Equal(255L, gifts.UndeliveredCurrencies.GetValue("Coins"));
         }
 
         [Fact]

@@ -61,7 +61,7 @@ namespace PELNEZA.Tests
             var rect = (RectTransform)new GameObject("rect", typeof(RectTransform)).transform;
 
             rect.ScaleDownToFit(new Rect(0F, 0F, 80F, 80F), new Rect(0F, 0F, 100F, 50F));
-            Assert.Equal(new Vector2(80F, 50F), rect.sizeDelta);
+            Assert.Equal(new Vector2(80F, 40F), rect.sizeDelta);
             rect.ScaleDownToFit(new Rect(0F, 0F, 80F, 80F), new Rect(0F, 0F, 40F, 30F));
             Assert.Equal(new Vector2(40F, 30F), rect.sizeDelta);
 

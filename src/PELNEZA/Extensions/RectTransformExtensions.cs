@@ -9,8 +9,9 @@ namespace PELNEZA.Extensions
 		/// </summary>
 		public static void ScaleDownToFit(this RectTransform rect, Rect rectToFitIn, Rect originalSize)
 		{
-			// Each axis is clamped separately: fitting 100x50 into 80x80 gives 80x50.
-			rect.sizeDelta = new Vector2(Mathf.Min(rectToFitIn.width, originalSize.width), Mathf.Min(rectToFitIn.height, originalSize.height));
+			// Both axes take one factor, so the shape is kept: fitting 100x50 into 80x80 gives 80x40.
+			float scale = Mathf.Min(1F, Mathf.Min(rectToFitIn.width / originalSize.width, rectToFitIn.height / originalSize.height));
+			rect.sizeDelta = new Vector2(originalSize.width * scale, originalSize.height * scale);
 		}
 
 		public static void SetAnchoredPositionY(this RectTransform rect, float y)
