@@ -31,7 +31,7 @@ namespace PELNEZA
 
 		#endregion
 
-		#region publci API
+		#region public API
 
 		/// <summary>
 		/// The type of this sale.
