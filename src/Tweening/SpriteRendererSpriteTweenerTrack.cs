@@ -14,8 +14,7 @@ namespace Tweening
 
         public override void UpdateComponentValue(float evaluatedTime)
         {
-            // LerpUnclamped(0, 1, t) equals t here.
-            if (Mathf.Approximately(Mathf.LerpUnclamped(0F, 1F, evaluatedTime), 1F))
+            if (Mathf.Approximately(evaluatedTime, 1F))
             {
                 _component.sprite = _to;
             }
