@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using PELNEZA.FirebaseStub;
 using System;
-using UnityEngine.SocialPlatforms;
 
 namespace PELNEZA
 {

@@ -81,9 +81,3 @@ namespace UnityEngine
         }
     }
 }
-
-namespace UnityEngine.SocialPlatforms
-{
-    // Named by a using of the project's; nothing in it is called.
-    internal static class Namespace { }
-}
